@@ -21,6 +21,7 @@ public class End_Screen : MonoBehaviour
 	public string dataPath ;
 	public virtual void Start ()
 	{
+		dataPath = Application.persistentDataPath;
 		GlobalController.LoadGameEnvironment();
 		// Odd values of musicon_off mean the music is on, so zero mutes it.
 		if(GlobalController.gameEnvManager.musicon_off%2==1)
@@ -95,8 +96,6 @@ public class End_Screen : MonoBehaviour
 		GUI.skin = facebook;
 		if (GUI.Button (new Rect (Screen.width * 0.15f, Screen.height * 0.27f, Screen.width * 0.16f, Screen.height * 0.1f), string.Empty)) {
 			GlobalController.gameEnvManager.scoreshare = 1;
-			// dataPath is never assigned in this class, so the path comes from the inspector or is
-			// only "/option.xml".
 			GlobalController.gameEnvManager.SaveXml(dataPath+"/option.xml");
 		}
 		temp = 8;

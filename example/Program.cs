@@ -21,13 +21,9 @@ public static class Program
 			int count;
 			float x, y;
 			if (word.Length == 3 && word[0] == "click" && float.TryParse(word[1], out x) && float.TryParse(word[2], out y))
-			{
-				Engine.click = new Vector2(x, y);
-				Step();
-			}
+				Click(x, y);
 			else if (word.Length == 2 && word[0] == "frames" && int.TryParse(word[1], out count))
-				for (; count > 0; count--)
-					Step();
+				Frames(count);
 			else
 			{
 				Console.WriteLine("commands: click X Y, frames N");
@@ -35,6 +31,18 @@ public static class Program
 			}
 			Show();
 		}
+	}
+
+	public static void Click (float x, float y)
+	{
+		Engine.click = new Vector2(x, y);
+		Step();
+	}
+
+	public static void Frames (int count)
+	{
+		for (; count > 0; count--)
+			Step();
 	}
 
 	public static void Step ()

@@ -13,18 +13,6 @@ public class JobTests
 		GlobalController.gameEnvManager = null;
 	}
 
-	static void Click (float x, float y)
-	{
-		Engine.click = new Vector2(x, y);
-		Program.Step();
-	}
-
-	static void Frames (int count)
-	{
-		for (; count > 0; count--)
-			Program.Step();
-	}
-
 	static GameEnvironment Reloaded ()
 	{
 		GlobalController.gameEnvManager = null;
@@ -36,7 +24,7 @@ public class JobTests
 	public void LoadingScreenAsksForTheMenuAfterItsFrames ()
 	{
 		Program.Load("loading");
-		Frames(31);
+		Program.Frames(31);
 		Assert.Equal("loading", Engine.scene);
 		Program.Step();
 		Assert.Equal("menu", Engine.scene);
@@ -46,10 +34,10 @@ public class JobTests
 	public void MenuLoadsTheShopOnItsButtonAndTheGameOnATapElsewhere ()
 	{
 		Program.Load("menu");
-		Click(700, 600);
+		Program.Click(700, 600);
 		Assert.Equal("shop", Engine.scene);
 		Program.Load("menu");
-		Click(300, 500);
+		Program.Click(300, 500);
 		Assert.Equal("game_scene", Engine.scene);
 	}
 
@@ -57,16 +45,16 @@ public class JobTests
 	public void OptionsMusicButtonMutesAndIsSavedThenWrapsPastEleven ()
 	{
 		Program.Load("menu");
-		Click(900, 80);
-		Click(100, 100);
+		Program.Click(900, 80);
+		Program.Click(100, 100);
 		Program.Step();
 		Assert.True(GameObject.Find("GameObject").audio.mute);
 		Assert.Equal(2, Reloaded().musicon_off);
 		GlobalController.gameEnvManager.musicon_off = 11;
-		Click(100, 100);
+		Program.Click(100, 100);
 		Assert.Equal(0, Reloaded().musicon_off);
-		Click(100, 650);
-		Click(700, 600);
+		Program.Click(100, 650);
+		Program.Click(700, 600);
 		Assert.Equal("shop", Engine.scene);
 	}
 
@@ -79,9 +67,9 @@ public class JobTests
 		Assert.Equal(new[] { "120", "7", "300" }, Engine.labels);
 		Assert.True(GameObject.Find("end").audio.mute);
 		Assert.Equal(106, ((End_Screen)GameObject.Find("end").GetComponent(typeof(End_Screen))).number.label.fontSize);
-		Click(200, 250);
+		Program.Click(200, 250);
 		Assert.Equal(1, Reloaded().scoreshare);
-		Click(700, 650);
+		Program.Click(700, 650);
 		Assert.Equal("game_scene", Engine.scene);
 	}
 
@@ -122,7 +110,7 @@ public class JobTests
 		cleaner.position = new Vector3(0, 0, 57);
 		Program.Step();
 		Assert.Equal(57, cleaner.position.z);
-		Frames(2);
+		Program.Frames(2);
 		if (type == add_state.add_stop_train01)
 		{
 			Assert.Equal(57, cleaner.position.z);

@@ -21,9 +21,7 @@ public class Cleaner_moving : MonoBehaviour
 		int temp = 180;
 		Quaternion Rot;
 		Rot = transform.rotation;
-		// This writes 180 into a raw quaternion component, not an angle in degrees, so the result
-		// is not a 180-degree turn.
-		Rot.y = temp;
+		Rot = Quaternion.Euler(0, temp, 0);
 		transform.rotation = Rot;
 		posZ = (startpos *55.6f);
 		// The type is read once, from the pretype of the add_environ object at spawn time.
@@ -37,8 +35,7 @@ public class Cleaner_moving : MonoBehaviour
 			moving = true;
 		if(moving)
 		{
-			// These train types only get snapped back to posZ + 25 when they pass posZ - 25; they
-			// are never advanced here.
+			// These train types are snapped back to posZ + 25 when they pass posZ - 25.
 			if(type == (int)add_state.add_stop_train01 || type == (int)add_state.add_coin_train_one || type == (int)add_state.add_coin_train || type == (int)add_state.add_coin_moving_train )
 			{
 				if(transform.position.z < posZ - 25 )
@@ -86,13 +83,13 @@ public class Cleaner_moving : MonoBehaviour
 					}
 					
 				}
-				// The movement is per frame, not per second, so the speed depends on frame rate.
-				float dest =transform.position.z - speed;
-				Vector3 position ;
-				position = transform.position;
-				position.z = dest;
-				transform.position =position;
 			}
+			// The movement is per frame, not per second, so the speed depends on frame rate.
+			float dest =transform.position.z - speed;
+			Vector3 position ;
+			position = transform.position;
+			position.z = dest;
+			transform.position =position;
 			
 		}
 		

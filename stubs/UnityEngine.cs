@@ -27,6 +27,12 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		public float x, y, z, w;
+		// Degrees, turned about z, then x, then y.
+		public static Quaternion Euler (float x, float y, float z)
+		{
+			float r = MathF.PI / 360, cx = MathF.Cos(x * r), sx = MathF.Sin(x * r), cy = MathF.Cos(y * r), sy = MathF.Sin(y * r), cz = MathF.Cos(z * r), sz = MathF.Sin(z * r);
+			return new Quaternion { x = cy * sx * cz + sy * cx * sz, y = sy * cx * cz - cy * sx * sz, z = cy * cx * sz - sy * sx * cz, w = cy * cx * cz + sy * sx * sz };
+		}
 	}
 
 	public struct Rect

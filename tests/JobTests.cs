@@ -99,10 +99,11 @@ public class JobTests
 		Assert.InRange(train.position.z, 78.5f, 78.9f);
 	}
 
+	// Both loop back to 25 past their segment at 55.6 once they pass 10 (random train) or 25 (stop train) behind it.
 	[Theory]
-	[InlineData(add_state.add_random_train)]
-	[InlineData(add_state.add_stop_train01)]
-	public void CleanerStartsWithinFiftySixAndMovesByItsType (add_state type)
+	[InlineData(add_state.add_random_train, 45.5f)]
+	[InlineData(add_state.add_stop_train01, 30.5f)]
+	public void CleanerStartsWithinFiftySixAndLoopsByItsType (add_state type, float past)
 	{
 		Program.pretype = (int)type;
 		Program.Load("game_scene");
@@ -111,13 +112,8 @@ public class JobTests
 		Program.Step();
 		Assert.Equal(57, cleaner.position.z);
 		Program.Frames(2);
-		if (type == add_state.add_stop_train01)
-		{
-			Assert.Equal(57, cleaner.position.z);
-			return;
-		}
 		Assert.InRange(cleaner.position.z, 55.5f, 56.3f);
-		cleaner.position = new Vector3(0, 0, 45.5f);
+		cleaner.position = new Vector3(0, 0, past);
 		Program.Step();
 		Assert.InRange(cleaner.position.z, 79.8f, 80.3f);
 	}

@@ -18,11 +18,7 @@ public class Cleaner_moving : MonoBehaviour
 		// Rounds to the nearest 55.6-unit segment; z = 80 gives (80 + 27.8) / 55.6 = 1.94, so
 		// startpos is 1.
 		startpos = (int)((transform.position.z + 27.8f) / 55.6f);
-		int temp = 180;
-		Quaternion Rot;
-		Rot = transform.rotation;
-		Rot = Quaternion.Euler(0, temp, 0);
-		transform.rotation = Rot;
+		transform.rotation = Quaternion.Euler(0, 180, 0);
 		posZ = (startpos *55.6f);
 		// The type is read once, from the pretype of the add_environ object at spawn time.
 		type = ((Add_Environment)(GameObject.Find("add_environ").GetComponent(typeof(Add_Environment)))).pretype;
@@ -85,10 +81,9 @@ public class Cleaner_moving : MonoBehaviour
 				}
 			}
 			// The movement is per frame, not per second, so the speed depends on frame rate.
-			float dest =transform.position.z - speed;
 			Vector3 position ;
 			position = transform.position;
-			position.z = dest;
+			position.z -= speed;
 			transform.position =position;
 			
 		}

@@ -21,10 +21,9 @@ public class moving_train : MonoBehaviour
 			moving = true;
 		if(moving)
 		{
-			float dest =transform.position.z - forward;
 			Vector3 position ;
 			position = transform.position;
-			position.z = dest;
+			position.z -= forward;
 			transform.position =position;
 			
 		}

@@ -85,12 +85,11 @@ public class End_Screen : MonoBehaviour
 
 
 
-		float temp =-8;
 		Vector2 WedgeCenter;
 		WedgeCenter = new Vector2 (Screen.width * 0.23f, Screen.height * 0.32f);
 		// The rotation applies to every GUI call that follows until it is undone, so each tilt is
 		// paired with an equal and opposite one around the same pivot.
-		GUIUtility.RotateAroundPivot (temp, WedgeCenter);
+		GUIUtility.RotateAroundPivot (-8, WedgeCenter);
 			
 		
 		GUI.skin = facebook;
@@ -98,28 +97,24 @@ public class End_Screen : MonoBehaviour
 			GlobalController.gameEnvManager.scoreshare = 1;
 			GlobalController.gameEnvManager.SaveXml(dataPath+"/option.xml");
 		}
-		temp = 8;
 		WedgeCenter = new Vector2 (Screen.width * 0.23f, Screen.height * 0.32f);
-		GUIUtility.RotateAroundPivot (temp, WedgeCenter);
+		GUIUtility.RotateAroundPivot (8, WedgeCenter);
 		
-		temp = 18;
 		WedgeCenter = new Vector2 (Screen.width * 0.385f, Screen.height * 0.315f);
-		GUIUtility.RotateAroundPivot (temp, WedgeCenter);
+		GUIUtility.RotateAroundPivot (18, WedgeCenter);
 		GUI.skin = twitter;
 		if (GUI.Button (new Rect (Screen.width * 0.305f, Screen.height * 0.265f, Screen.width * 0.16f, Screen.height * 0.1f), string.Empty)) {
 			
 			Application.OpenURL("WWW.twitter.com");
 		}
-		temp = -18;
 		WedgeCenter = new Vector2 (Screen.width * 0.385f, Screen.height * 0.315f);
-		GUIUtility.RotateAroundPivot (temp, WedgeCenter);
+		GUIUtility.RotateAroundPivot (-18, WedgeCenter);
 		
 		
-		temp = -15;
 		WedgeCenter = new Vector2 (Screen.width * 0.767f, Screen.height * 0.317f);
 		// This tilt is never undone, which is harmless only because the watch button is the last
 		// thing drawn.
-		GUIUtility.RotateAroundPivot (temp, WedgeCenter);
+		GUIUtility.RotateAroundPivot (-15, WedgeCenter);
 		
 		GUI.skin = watch;
 		if (GUI.Button (new Rect (Screen.width * 0.687f, Screen.height * 0.267f, Screen.width * 0.16f, Screen.height * 0.1f), string.Empty)) {

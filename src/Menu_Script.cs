@@ -98,7 +98,7 @@ public class Menu_Script : MonoBehaviour
 			GUI.skin = play;
 			// This full-screen button is drawn last, so clicks on the earlier buttons are handled
 			// first, and a tap anywhere else starts the game.
-			if (GUI.Button (new Rect ((float)(Screen.width * 0), Screen.height * 0, (float)(Screen.width * 1), Screen.height * 1), string.Empty)) {
+			if (GUI.Button (new Rect (Screen.width * 0, Screen.height * 0, Screen.width * 1, Screen.height * 1), string.Empty)) {
 				
 				Application.LoadLevel ("game_scene");
 			}
